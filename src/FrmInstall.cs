@@ -592,7 +592,10 @@ namespace SyncInstaller
             this.cmbSync.FormattingEnabled = true;
             this.cmbSync.Items.AddRange(new object[] {
             "PribelioMTD",
-            "IXRAZOSync"});
+            "IXRAZOSync",
+            "BridaDorDDP",
+            "SmartSync",
+            "BridaDorSync"});
             this.cmbSync.Location = new System.Drawing.Point(57, 24);
             this.cmbSync.Name = "cmbSync";
             this.cmbSync.Size = new System.Drawing.Size(112, 26);
