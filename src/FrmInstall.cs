@@ -51,9 +51,18 @@ namespace SyncInstaller
         private void BtnInstall_Click(object sender, EventArgs e)
         {
             BtnInstall.Enabled = false;
-            if (txtInstallerFolder.Text.Length > 0)
+            if (txtInstallerFolder.Text.Length > 0 && cmbSync.SelectedItem != null)
             {
-                if (!Directory.Exists(txtInstallerFolder.Text)) Directory.CreateDirectory(txtInstallerFolder.Text);
+                try
+                {
+                    if (!Directory.Exists(txtInstallerFolder.Text)) Directory.CreateDirectory(txtInstallerFolder.Text);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                    BtnInstall.Enabled = true;
+                    return;
+                }
                 if (cmbSync.SelectedItem.ToString() == "PribelioMTD")
                 {
                     if (!DownloldMTDSetup())
@@ -121,6 +130,8 @@ namespace SyncInstaller
                     }
                 }
             }
+            else
+                BtnInstall.Enabled = true;
         }
 
        
@@ -147,9 +158,16 @@ namespace SyncInstaller
                 else
                     txtInstallerFolder.Text = PribelioFolder.SelectedPath;
 
-                if (!Directory.Exists(txtInstallerFolder.Text))
+                try
                 {
-                    Directory.CreateDirectory(txtInstallerFolder.Text);
+                    if (!Directory.Exists(txtInstallerFolder.Text))
+                    {
+                        Directory.CreateDirectory(txtInstallerFolder.Text);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
                 }
             }
 
@@ -194,7 +212,7 @@ namespace SyncInstaller
                 int startIndex = disp.LastIndexOf(token, System.StringComparison.OrdinalIgnoreCase);
                 if (startIndex > -1)
                 {
-                    string filename = disp.Substring(startIndex + token.Length);
+                    string filename = Path.GetFileName(disp.Substring(startIndex + token.Length).Replace(@"\", "/"));
                     filename = txtInstallerFolder.Text + @"\" + filename;
                     Result = SaveData(filename, Data);
                     if (Result)
@@ -218,6 +236,7 @@ namespace SyncInstaller
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                Result = false;
             }
             return Result;
         }
@@ -238,7 +257,7 @@ namespace SyncInstaller
                 int startIndex = disp.LastIndexOf(token, System.StringComparison.OrdinalIgnoreCase);
                 if (startIndex > -1)
                 {
-                    string filename = disp.Substring(startIndex + token.Length);
+                    string filename = Path.GetFileName(disp.Substring(startIndex + token.Length).Replace(@"\", "/"));
                     filename = txtInstallerFolder.Text + @"\" + filename;
                     Result = SaveData(filename, Data);
                     if (Result)
@@ -263,6 +282,7 @@ namespace SyncInstaller
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                Result = false;
             }
             return Result;
         }
@@ -283,7 +303,7 @@ namespace SyncInstaller
                 int startIndex = disp.LastIndexOf(token, System.StringComparison.OrdinalIgnoreCase);
                 if (startIndex > -1)
                 {
-                    string filename = disp.Substring(startIndex + token.Length);
+                    string filename = Path.GetFileName(disp.Substring(startIndex + token.Length).Replace(@"\", "/"));
                     filename = txtInstallerFolder.Text + @"\" + filename;
                     Result = SaveData(filename, Data);
                     if (Result)
@@ -308,6 +328,7 @@ namespace SyncInstaller
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                Result = false;
             }
             return Result;
         }
@@ -328,7 +349,7 @@ namespace SyncInstaller
                 int startIndex = disp.LastIndexOf(token, System.StringComparison.OrdinalIgnoreCase);
                 if (startIndex > -1)
                 {
-                    string filename = disp.Substring(startIndex + token.Length);
+                    string filename = Path.GetFileName(disp.Substring(startIndex + token.Length).Replace(@"\", "/"));
                     filename = txtInstallerFolder.Text + @"\" + filename;
                     Result = SaveData(filename, Data);
                     if (Result)
@@ -353,6 +374,7 @@ namespace SyncInstaller
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                Result = false;
             }
             return Result;
         }
@@ -374,7 +396,7 @@ namespace SyncInstaller
                 int startIndex = disp.LastIndexOf(token, System.StringComparison.OrdinalIgnoreCase);
                 if (startIndex > -1)
                 {
-                    string filename = disp.Substring(startIndex + token.Length);
+                    string filename = Path.GetFileName(disp.Substring(startIndex + token.Length).Replace(@"\", "/"));
                     filename = txtInstallerFolder.Text + @"\" + filename;
                     Result = SaveData(filename, Data);
                     if (Result)
@@ -399,6 +421,7 @@ namespace SyncInstaller
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                Result = false;
             }
             return Result;
         }
@@ -407,13 +430,14 @@ namespace SyncInstaller
             BinaryWriter Writer = null;
             try
             {
-                Writer = new BinaryWriter(System.IO.File.OpenWrite(FileName));
+                Writer = new BinaryWriter(System.IO.File.Create(FileName));
                 Writer.Write(Data);
                 Writer.Flush();
                 Writer.Close();
             }
             catch
             {
+                if (Writer != null) Writer.Close();
                 return false;
             }
             return true;

@@ -47,7 +47,9 @@ namespace SyncInstaller
             if (txtPassword.Text=="<INSTALLER_PASSWORD>")
             {
                 FrmInstall f1 = new FrmInstall();
+                f1.UserID = txtUserID.Text;
                 f1.LblLoginUser.Text = "User: Pribelio";
+                f1.FormClosed += (sender, e) => this.Close();
                 this.Hide();
                 f1.Show();
             }

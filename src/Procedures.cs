@@ -12,7 +12,9 @@ namespace SyncInstaller
             {
                 foreach (ZipArchiveEntry Entry in Archive.Entries)
                 {
-                    string Target = Path.Combine(Folder, Entry.FullName);
+                    string Target = Path.GetFullPath(Path.Combine(Folder, Entry.FullName.Replace(@"\", "/")));
+                    if (!Target.StartsWith(Path.GetFullPath(Folder).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar))
+                        throw new IOException("Extracting Zip entry would have resulted in a file outside the specified destination directory.");
                     Directory.CreateDirectory(Path.GetDirectoryName(Target));
                     if (Entry.Name != "")
                         Entry.ExtractToFile(Target, true);

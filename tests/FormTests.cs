@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -88,8 +89,8 @@ namespace SyncInstaller.Tests
             FrmInstall Install = Application.OpenForms.OfType<FrmInstall>().Single(f => f.Visible);
             Assert.Equal("User: Pribelio", Install.LblLoginUser.Text);
             Assert.False(Login.Visible);
-            Install.Dispose();
-            Login.Dispose();
+            Install.Close();
+            Assert.True(Login.IsDisposed);
         }
 
         [Fact]
@@ -197,6 +198,67 @@ namespace SyncInstaller.Tests
                 }
                 Assert.True(BtnInstall.Enabled);
             });
+        }
+
+        [Fact]
+        public void InstallWithoutSynchronizerOrWithFolderThatCannotBeMadeKeepsInstallEnabled()
+        {
+            WithInstallWindow(Install =>
+            {
+                Install.Controls["txtInstallerFolder"].Text = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Button BtnInstall = (Button)Install.Controls["BtnInstall"];
+                BtnInstall.PerformClick();
+                Assert.True(BtnInstall.Enabled);
+
+                Choose(Install, "SmartSync");
+                Install.Controls["txtInstallerFolder"].Text = Path.Combine(Path.GetTempFileName(), "SmartSync");
+                using (MessageBoxes Boxes = new MessageBoxes(DialogResult.OK))
+                {
+                    BtnInstall.PerformClick();
+                    Assert.Single(Boxes.Texts);
+                }
+                Assert.True(BtnInstall.Enabled);
+            });
+        }
+
+        [Fact]
+        public void InstallKeepsServerFileNameInsideFolder()
+        {
+            // An update server that names its package with a parent-folder segment; its data is no zip, so it stays.
+            string Parent = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            TcpListener Server = new TcpListener(IPAddress.Loopback, 0);
+            Server.Start();
+            new Thread(() =>
+            {
+                using (TcpClient Client = Server.AcceptTcpClient())
+                {
+                    StreamReader Reader = new StreamReader(Client.GetStream());
+                    while (!string.IsNullOrEmpty(Reader.ReadLine())) { }
+                    byte[] Reply = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Disposition: attachment; filename=..\\Outside.zip\r\nContent-Length: 4\r\nConnection: close\r\n\r\nData");
+                    Client.GetStream().Write(Reply, 0, Reply.Length);
+                }
+            }).Start();
+            IWebProxy Proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)Server.LocalEndpoint).Port);
+            try
+            {
+                WithInstallWindow(Install =>
+                {
+                    Choose(Install, "SmartSync");
+                    Install.Controls["txtInstallerFolder"].Text = Path.Combine(Parent, "SmartSync");
+                    using (new MessageBoxes(DialogResult.OK))
+                    {
+                        ((Button)Install.Controls["BtnInstall"]).PerformClick();
+                    }
+                });
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = Proxy;
+                Server.Stop();
+            }
+            Assert.Equal(new[] { "SmartSync" }, Directory.GetFileSystemEntries(Parent).Select(Path.GetFileName));
+            Assert.True(File.Exists(Path.Combine(Parent, "SmartSync", "Outside.zip")));
         }
 
         [Fact]

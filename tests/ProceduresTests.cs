@@ -25,5 +25,21 @@ namespace SyncInstaller.Tests
 
             Assert.Equal("new", File.ReadAllText(Path.Combine(Folder, "Data", "Sync.config")));
         }
+
+        [Fact]
+        public void DecompressRefusesEntryOutsideFolder()
+        {
+            string Parent = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string Folder = Path.Combine(Parent, "Sync");
+            Directory.CreateDirectory(Folder);
+            string ZipName = Path.Combine(Folder, "Setup.zip");
+            using (ZipArchive Archive = ZipFile.Open(ZipName, ZipArchiveMode.Create))
+            {
+                Archive.CreateEntry("../Outside.txt");
+            }
+
+            Assert.Throws<IOException>(() => Procedures.DecompressToDirectory(ZipName, Folder));
+            Assert.False(File.Exists(Path.Combine(Parent, "Outside.txt")));
+        }
     }
 }
