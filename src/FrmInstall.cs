@@ -65,7 +65,7 @@ namespace SyncInstaller
                 }
                 if (cmbSync.SelectedItem.ToString() == "PribelioMTD")
                 {
-                    if (!DownloldMTDSetup())
+                    if (!DownloadMTDSetup())
                     {
                         MessageBox.Show("Downloading Failed."
                                         , "Installer"
@@ -87,7 +87,7 @@ namespace SyncInstaller
                 }
                 else if (cmbSync.SelectedItem.ToString() == "BridaDorDDP")
                 {
-                    if (!DownloldBridadorDDPSetup())
+                    if (!DownloadBridadorDDPSetup())
                     {
                         MessageBox.Show("Downloading Failed."
                                         , "Installer"
@@ -240,7 +240,7 @@ namespace SyncInstaller
             }
             return Result;
         }
-        private bool DownloldMTDSetup()
+        private bool DownloadMTDSetup()
         {
             bool Result = false;
             try
@@ -286,7 +286,7 @@ namespace SyncInstaller
             }
             return Result;
         }
-        private bool DownloldBridadorDDPSetup()
+        private bool DownloadBridadorDDPSetup()
         {
             bool Result = false;
             try
