@@ -224,8 +224,7 @@ namespace SyncInstaller
                         if (appPath.Trim() != "")
                         {
 
-                            string pathtoexecutable = Directory.GetFiles(txtInstallerFolder.Text, "IxrazoSync.exe").Length != 0 ? Directory.GetFiles(txtInstallerFolder.Text, "IxrazoSync.exe")[0] : "";
-                            ProcessStartInfo startInfo = new ProcessStartInfo(pathtoexecutable);
+                            ProcessStartInfo startInfo = new ProcessStartInfo(appPath);
                             startInfo.Verb = "runas";
                             Process.Start(startInfo);
                             Application.Exit();
@@ -270,8 +269,7 @@ namespace SyncInstaller
                         if (appPath.Trim() != "")
                         {
 
-                            string pathtoexecutable = Directory.GetFiles(txtInstallerFolder.Text, "DBConfig.exe").Length != 0 ? Directory.GetFiles(txtInstallerFolder.Text, "DBConfig.exe")[0] : "";
-                            ProcessStartInfo startInfo = new ProcessStartInfo(pathtoexecutable);
+                            ProcessStartInfo startInfo = new ProcessStartInfo(appPath);
                             startInfo.Verb = "runas";
                             Process.Start(startInfo);
                             Application.Exit();
@@ -316,8 +314,7 @@ namespace SyncInstaller
                         if (appPath.Trim() != "")
                         {
 
-                            string pathtoexecutable = Directory.GetFiles(txtInstallerFolder.Text, "DBConfig.exe").Length != 0 ? Directory.GetFiles(txtInstallerFolder.Text, "DBConfig.exe")[0] : "";
-                            ProcessStartInfo startInfo = new ProcessStartInfo(pathtoexecutable);
+                            ProcessStartInfo startInfo = new ProcessStartInfo(appPath);
                             startInfo.Verb = "runas";
                             Process.Start(startInfo);
                             Application.Exit();
@@ -362,8 +359,7 @@ namespace SyncInstaller
                         if (appPath.Trim() != "")
                         {
 
-                            string pathtoexecutable = Directory.GetFiles(txtInstallerFolder.Text, "DBConfig.exe").Length != 0 ? Directory.GetFiles(txtInstallerFolder.Text, "DBConfig.exe")[0] : "";
-                            ProcessStartInfo startInfo = new ProcessStartInfo(pathtoexecutable);
+                            ProcessStartInfo startInfo = new ProcessStartInfo(appPath);
                             startInfo.Verb = "runas";
                             Process.Start(startInfo);
                             Application.Exit();
@@ -409,8 +405,7 @@ namespace SyncInstaller
                         if (appPath.Trim() != "")
                         {
 
-                            string pathtoexecutable = Directory.GetFiles(txtInstallerFolder.Text, "DBConfig.exe").Length != 0 ? Directory.GetFiles(txtInstallerFolder.Text, "DBConfig.exe")[0] : "";
-                            ProcessStartInfo startInfo = new ProcessStartInfo(pathtoexecutable);
+                            ProcessStartInfo startInfo = new ProcessStartInfo(appPath);
                             startInfo.Verb = "runas";
                             Process.Start(startInfo);
                             Application.Exit();
