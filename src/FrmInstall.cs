@@ -244,7 +244,7 @@ namespace SyncInstaller
             bool Result = false;
             try
             {
-                System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
+                Cursor.Current = Cursors.WaitCursor;
                 string url = "http://appversion.primary-updates.example/api/Services/DownloadSetup?DeveloperID=" + txtDevID.Text + "&version=" + "" + "&SyncName=PribelioMTD";
                
                 PatientWebClient client = new PatientWebClient();
@@ -334,7 +334,7 @@ namespace SyncInstaller
             bool Result = false;
             try
             {
-                System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
+                Cursor.Current = Cursors.WaitCursor;
                 string url = "http://appversion.primary-updates.example/api/Services/DownloadSetup?DeveloperID=" + txtDevID.Text + "&version=" + "" + "&SyncName=SmartSync";
 
                 PatientWebClient client = new PatientWebClient();
@@ -380,7 +380,7 @@ namespace SyncInstaller
             bool Result = false;
             try
             {
-                System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
+                Cursor.Current = Cursors.WaitCursor;
                 string url = "http://appversion.primary-updates.example/api/Services/DownloadSetup?DeveloperID=" + txtDevID.Text + "&version=" + "" + "&SyncName=BridaDorSync";
 
                 PatientWebClient client = new PatientWebClient();
